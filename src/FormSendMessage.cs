@@ -1183,6 +1183,7 @@ namespace SmartSystemsSendMessageTool
                         comboBoxBeepFile.Items.Add(path);
                     }
                     comboBoxBeepFile.SelectedIndex = comboBoxBeepFile.Items.IndexOf(path);
+                    userChangedAudioFile = true;
                 }
             }
         }
