@@ -22,7 +22,6 @@ namespace SendMessage.Tests
     public class FormSendMessageTests : IDisposable
     {
         const string ServerKey = @"SOFTWARE\Intermec\SmartSystem\Server";
-        const string OptionsKey = ServerKey + @"\SendMessage";
         static readonly string Root = Path.Combine(Path.GetTempPath(), "SendMessageTests");
         static readonly string Store = Path.Combine(Root, "Software Store") + "/";
         static readonly string Beep = Store + @"Audio\beep.wav";
@@ -622,61 +621,22 @@ namespace SendMessage.Tests
             Assert.Equal("Hi", Get<RichTextBox>(form, "richTextBoxMessage").Text);
         }
 
-        // Job 10
+        // Job 10. The README's test command gives the test host a HOME of its own, so this writes
+        // to a user's registry made for the run.
         [Fact]
         public void OptionsAreKeptInTheUsersRegistryForTheNextWindow()
         {
-            // The first key of the options' path that the user's registry lacks, or the values it had.
-            string[] names = OptionsKey.Split('\\');
-            string created = Enumerable.Range(1, names.Length).Select(n => string.Join(@"\", names, 0, n))
-                .FirstOrDefault(name => Registry.CurrentUser.OpenSubKey(name) == null);
-            string[] values = { "ExitAfterSend", "ClearTextAfterSend" };
-            object[] before = new object[2];
-            if (created == null)
-            {
-                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(OptionsKey))
-                {
-                    before = values.Select(name => key.GetValue(name)).ToArray();
-                }
-            }
-            try
-            {
-                FormSendMessage form = Device();
-                ToolStripMenuItem exit = Get<ToolStripMenuItem>(form, "exitAfterSendToolStripMenuItem");
-                ToolStripMenuItem clear = Get<ToolStripMenuItem>(form, "clearMessageTextAfterSendToolStripMenuItem");
-                exit.Checked = false;
-                clear.Checked = true;
-                exit.PerformClick();
-                clear.PerformClick();
+            FormSendMessage form = Device();
+            ToolStripMenuItem exit = Get<ToolStripMenuItem>(form, "exitAfterSendToolStripMenuItem");
+            ToolStripMenuItem clear = Get<ToolStripMenuItem>(form, "clearMessageTextAfterSendToolStripMenuItem");
+            exit.Checked = false;
+            clear.Checked = true;
+            exit.PerformClick();
+            clear.PerformClick();
 
-                FormSendMessage next = Device();
-                Assert.True(Get<ToolStripMenuItem>(next, "exitAfterSendToolStripMenuItem").Checked);
-                Assert.False(Get<ToolStripMenuItem>(next, "clearMessageTextAfterSendToolStripMenuItem").Checked);
-            }
-            finally
-            {
-                if (created != null)
-                {
-                    Registry.CurrentUser.DeleteSubKeyTree(created);
-                }
-                else
-                {
-                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(OptionsKey, true))
-                    {
-                        for (int i = 0; i < values.Length; i++)
-                        {
-                            if (before[i] == null)
-                            {
-                                key.DeleteValue(values[i], false);
-                            }
-                            else
-                            {
-                                key.SetValue(values[i], before[i]);
-                            }
-                        }
-                    }
-                }
-            }
+            FormSendMessage next = Device();
+            Assert.True(Get<ToolStripMenuItem>(next, "exitAfterSendToolStripMenuItem").Checked);
+            Assert.False(Get<ToolStripMenuItem>(next, "clearMessageTextAfterSendToolStripMenuItem").Checked);
         }
 
         // Job 11
