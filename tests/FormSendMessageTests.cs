@@ -175,7 +175,8 @@ namespace SendMessage.Tests
         // A button on a tab is pressed as a person does: with its tab in front.
         static void Press(FormSendMessage form, string name)
         {
-            Control page = Get<Button>(form, name);
+            Button button = Get<Button>(form, name);
+            Control page = button;
             while (page != null && !(page is TabPage))
             {
                 page = page.Parent;
@@ -184,7 +185,7 @@ namespace SendMessage.Tests
             {
                 Get<TabControl>(form, "tabControlMain").SelectedTab = (TabPage)page;
             }
-            Get<Button>(form, name).PerformClick();
+            button.PerformClick();
         }
 
         static void Pick(FormSendMessage form, string dialog, string file, string button)
@@ -283,17 +284,17 @@ namespace SendMessage.Tests
         {
             FormSendMessage form = Device();
             Button send = Get<Button>(form, "buttonOk");
-            CheckBox audio = Get<CheckBox>(form, "checkBoxSendAudioMessage");
+            RichTextBox message = Get<RichTextBox>(form, "richTextBoxMessage");
 
             Assert.True(send.Enabled);
             Get<CheckBox>(form, "checkBoxBeep").Checked = false;
             Assert.False(send.Enabled);
-            Get<RichTextBox>(form, "richTextBoxMessage").Text = "   ";
+            message.Text = "   ";
             Assert.False(send.Enabled);
-            Get<RichTextBox>(form, "richTextBoxMessage").Text = "Hi";
+            message.Text = "Hi";
             Assert.True(send.Enabled);
-            Get<RichTextBox>(form, "richTextBoxMessage").Text = string.Empty;
-            audio.Checked = true;
+            message.Text = string.Empty;
+            Get<CheckBox>(form, "checkBoxSendAudioMessage").Checked = true;
             Assert.False(send.Enabled);
             Pick(form, "openFileDialogAudio", OtherWav, "buttonBrowseAudio");
             Assert.True(send.Enabled);
