@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Xml;
+using System.Linq;
 using System.Text;
 using System.Drawing;
 using System.Diagnostics;
@@ -122,7 +123,8 @@ namespace SmartSystemsSendMessageTool
             XmlNode nodeDeviceList = docDeviceList.SelectSingleNode("//DeviceList");
             XmlNodeList nodeListDevice = docDeviceList.SelectNodes("//DeviceList/Device");
 
-            foreach (XmlNode nodeDevice in nodeListDevice)
+            // Walked over a copy: removing a device from the lazily read node list would end the loop.
+            foreach (XmlNode nodeDevice in nodeListDevice.Cast<XmlNode>().ToList())
             {
               // Each device is reparsed on its own so the "//" queries below search only this
               // device and not the whole list.
@@ -273,6 +275,7 @@ namespace SmartSystemsSendMessageTool
                   MessageBox.Show("The folder selected is either empty or only contains devices that are currently unable to receive messages.",
                     "No Suitable Devices", MessageBoxButtons.OK, MessageBoxIcon.Error);
                   this.Dispose();
+                  return;
             }
 
             if (targetIsBusy)
@@ -280,6 +283,7 @@ namespace SmartSystemsSendMessageTool
                    MessageBox.Show("The chosen device is currently busy and cannot receive the message.",
                     "Cannot Send Message to This Device", MessageBoxButtons.OK, MessageBoxIcon.Error);
                    this.Dispose();
+                   return;
             }
 
             if (targetIsDisconnected)
@@ -287,6 +291,7 @@ namespace SmartSystemsSendMessageTool
                    MessageBox.Show("The chosen device is currently disconnected and cannot receive the message.",
                     "Cannot Send Message To This Device", MessageBoxButtons.OK, MessageBoxIcon.Error);
                    this.Dispose();
+                   return;
             }
 
 
@@ -378,7 +383,7 @@ namespace SmartSystemsSendMessageTool
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         /// <summary>
@@ -448,9 +453,11 @@ namespace SmartSystemsSendMessageTool
           // -------------------------------------------------
           // Create the message and send it to the Upgrade Server
           string actualMessage = composeXmlMessage(false);
-          // Queuing failures are swallowed in OnRequestForIQueueWrite, so the confirmation below
-          // is shown whatever happens.
-          writeMessageToIQueue(actualMessage, UPGRADE_SERVER_CONCATENATED_QUEUENAME, ACTION_TYPE);
+          // OnRequestForIQueueWrite has already told the user when queuing failed.
+          if (!writeMessageToIQueue(actualMessage, UPGRADE_SERVER_CONCATENATED_QUEUENAME, ACTION_TYPE))
+          {
+              return;
+          }
           
 
           // -------------------------------------------------
@@ -466,7 +473,7 @@ namespace SmartSystemsSendMessageTool
             }
             if (exitAfterSendToolStripMenuItem.Checked)
             {
-                this.Dispose();
+                this.Close();
             }
         }
 
@@ -516,7 +523,10 @@ namespace SmartSystemsSendMessageTool
           // -------------------------------------------------
           //Create the test message and send it to Upgrade Server.
           string actualMessage = composeXmlMessage(true);
-          writeMessageToIQueue(actualMessage, UPGRADE_SERVER_CONCATENATED_QUEUENAME, ACTION_TYPE);
+          if (!writeMessageToIQueue(actualMessage, UPGRADE_SERVER_CONCATENATED_QUEUENAME, ACTION_TYPE))
+          {
+              fileSystemWatcher.EnableRaisingEvents = false;
+          }
          
         }
 
@@ -644,16 +654,16 @@ namespace SmartSystemsSendMessageTool
             return nodeMessage.OuterXml;
         }
 
-        private void writeMessageToIQueue(string message, string destination, string action)
+        private bool writeMessageToIQueue(string message, string destination, string action)
         {
-          OnRequestForIQueueWrite(message, destination, action);
+          return OnRequestForIQueueWrite(message, destination, action);
         }
 
         /// <summary>
-        /// Hands the message to the server's COM event class. Any exception is dropped, so the
-        /// caller cannot tell whether queuing succeeded.
+        /// Hands the message to the server's COM event class. If that fails, the user is told and
+        /// false is returned.
         /// </summary>
-        private void OnRequestForIQueueWrite(string message, string destination, string action)
+        private bool OnRequestForIQueueWrite(string message, string destination, string action)
         {
             CServerEventsClass componentAppCOMClass = null;
 
@@ -662,8 +672,11 @@ namespace SmartSystemsSendMessageTool
                 componentAppCOMClass = new CServerEventsClass();
                 componentAppCOMClass.WriteToIQueueRequested(message, destination, action);
             }
-            catch (System.Exception)
+            catch (System.Exception e)
             {
+                MessageBox.Show(this, "Error: The message could not be handed to the Upgrade Server." + "\r\n" + e.Message,
+                    "Cannot Send Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
             finally
             {
@@ -673,6 +686,7 @@ namespace SmartSystemsSendMessageTool
                 Marshal.ReleaseComObject(componentAppCOMClass);
               }
             }
+            return true;
         }
 
 
@@ -750,7 +764,7 @@ namespace SmartSystemsSendMessageTool
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         /// <summary>
@@ -1640,6 +1654,7 @@ namespace SmartSystemsSendMessageTool
             if (rk != null)
             {
               pathServer = (string)rk.GetValue("RootPath");
+              rk.Close();
             }
           }
           return pathServer;

@@ -261,6 +261,8 @@ namespace SendMessage.Tests
             Assert.Single(said);
             Assert.StartsWith("No Suitable Devices: The folder selected is either empty", said[0]);
             Assert.True(form.IsDisposed);
+            // Load stops at the box: the disposed window's beep list is not filled.
+            Assert.Empty(Get<ComboBox>(form, "comboBoxBeepFile").Items);
         }
 
         // Job 3
@@ -467,6 +469,17 @@ namespace SendMessage.Tests
             Assert.Equal(string.Empty, queued);
             Assert.Equal("Hello", Get<RichTextBox>(form, "richTextBoxMessage").Text);
             Assert.False(form.IsDisposed);
+
+            // Past that check, a queue that cannot take the message (here the stand-in's standard
+            // output, closed) is reported, not passed over. The stand-in is no COM object, so the
+            // release after it throws; Record.Exception takes that.
+            Queued(() => said = Answering(DialogResult.OK, () =>
+            {
+                Console.Out.Dispose();
+                Record.Exception(() => Call(form, "writeMessageToIQueue", "<Message/>", "SS_UPGD_SRVRLOCALHOST", "ConsoleMessage"));
+            }));
+            Assert.Single(said);
+            Assert.StartsWith("Cannot Send Message: Error: The message could not be handed to the Upgrade Server.\r\n", said[0]);
         }
 
         // Job 8
