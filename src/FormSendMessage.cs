@@ -1020,7 +1020,7 @@ namespace SmartSystemsSendMessageTool
                 }
                 checkBoxSendAudioMessage.Checked = false;
                 checkBoxOverrideVolume.Checked = true;
-                trackBarVolume.Value = MAXIMUM_MESSAGE_LENGTH;
+                trackBarVolume.Value = trackBarVolume.Maximum;
 
                 if (!userChangedAudioFile)
                 {
