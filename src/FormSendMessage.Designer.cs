@@ -71,7 +71,7 @@ namespace SmartSystemsSendMessageTool
             this.comboBoxAudioMessageFile = new System.Windows.Forms.ComboBox();
             this.buttonPlayAudio = new System.Windows.Forms.Button();
             this.buttonBrowseAudio = new System.Windows.Forms.Button();
-            this.checkBoxDoNoAutoPlay = new System.Windows.Forms.CheckBox();
+            this.checkBoxDoNotAutoPlay = new System.Windows.Forms.CheckBox();
             this.checkBoxContinuousBeep = new System.Windows.Forms.CheckBox();
             this.checkBoxBeep = new System.Windows.Forms.CheckBox();
             this.panelTabHolder = new System.Windows.Forms.Panel();
@@ -586,7 +586,7 @@ namespace SmartSystemsSendMessageTool
             // panelAudioMessageSettings
             // 
             this.panelAudioMessageSettings.Controls.Add(this.groupBoxAudioMessageFile);
-            this.panelAudioMessageSettings.Controls.Add(this.checkBoxDoNoAutoPlay);
+            this.panelAudioMessageSettings.Controls.Add(this.checkBoxDoNotAutoPlay);
             this.panelAudioMessageSettings.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelAudioMessageSettings.Location = new System.Drawing.Point(3, 3);
             this.panelAudioMessageSettings.Name = "panelAudioMessageSettings";
@@ -663,15 +663,15 @@ namespace SmartSystemsSendMessageTool
             this.buttonBrowseAudio.UseVisualStyleBackColor = true;
             this.buttonBrowseAudio.Click += new System.EventHandler(this.buttonBrowseAudio_Click);
             // 
-            // checkBoxDoNoAutoPlay
+            // checkBoxDoNotAutoPlay
             // 
-            this.checkBoxDoNoAutoPlay.AutoSize = true;
-            this.checkBoxDoNoAutoPlay.Location = new System.Drawing.Point(8, 8);
-            this.checkBoxDoNoAutoPlay.Name = "checkBoxDoNoAutoPlay";
-            this.checkBoxDoNoAutoPlay.Size = new System.Drawing.Size(148, 17);
-            this.checkBoxDoNoAutoPlay.TabIndex = 19;
-            this.checkBoxDoNoAutoPlay.Text = "Do Not Play Automatically";
-            this.checkBoxDoNoAutoPlay.UseVisualStyleBackColor = true;
+            this.checkBoxDoNotAutoPlay.AutoSize = true;
+            this.checkBoxDoNotAutoPlay.Location = new System.Drawing.Point(8, 8);
+            this.checkBoxDoNotAutoPlay.Name = "checkBoxDoNotAutoPlay";
+            this.checkBoxDoNotAutoPlay.Size = new System.Drawing.Size(148, 17);
+            this.checkBoxDoNotAutoPlay.TabIndex = 19;
+            this.checkBoxDoNotAutoPlay.Text = "Do Not Play Automatically";
+            this.checkBoxDoNotAutoPlay.UseVisualStyleBackColor = true;
             // 
             // checkBoxContinuousBeep
             // 
@@ -865,7 +865,7 @@ namespace SmartSystemsSendMessageTool
         private System.Windows.Forms.Label labelCharacterCount;
         private System.Windows.Forms.TabPage tabPageAudioSettings;
         private System.Windows.Forms.Panel panelAudioMessageSettings;
-        private System.Windows.Forms.CheckBox checkBoxDoNoAutoPlay;
+        private System.Windows.Forms.CheckBox checkBoxDoNotAutoPlay;
         private System.Windows.Forms.GroupBox groupBoxAudioMessageFile;
         private System.Windows.Forms.Button buttonRecordAudio;
         private System.Windows.Forms.ComboBox comboBoxAudioMessageFile;

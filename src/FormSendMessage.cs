@@ -593,7 +593,7 @@ namespace SmartSystemsSendMessageTool
                 nodeAudio.InnerText = comboBoxAudioMessageFile.Text;
                 nodeData.AppendChild(nodeAudio);
 
-                if (!checkBoxDoNoAutoPlay.Checked)
+                if (!checkBoxDoNotAutoPlay.Checked)
                 {
                     XmlAttribute attrAutoPlay = xmlDoc.CreateAttribute("AutoPlay");
                     attrAutoPlay.Value = "true";
@@ -870,16 +870,16 @@ namespace SmartSystemsSendMessageTool
                                 {
                                     if (attrAutoPlay.Value.ToLower() == "true")
                                     {
-                                        checkBoxDoNoAutoPlay.Checked = false;
+                                        checkBoxDoNotAutoPlay.Checked = false;
                                     }
                                     else
                                     {
-                                        checkBoxDoNoAutoPlay.Checked = true;
+                                        checkBoxDoNotAutoPlay.Checked = true;
                                     }
                                 }
                                 else
                                 {
-                                    checkBoxDoNoAutoPlay.Checked = true;
+                                    checkBoxDoNotAutoPlay.Checked = true;
                                 }
                             }
                             else
@@ -1149,12 +1149,12 @@ namespace SmartSystemsSendMessageTool
             if (checkBoxSendAudioMessage.Checked)
             {
                 groupBoxAudioMessageFile.Enabled = checkBoxSendAudioMessage.Checked;
-                checkBoxDoNoAutoPlay.Enabled = checkBoxSendAudioMessage.Checked;
+                checkBoxDoNotAutoPlay.Enabled = checkBoxSendAudioMessage.Checked;
             }
             else
             {
                 groupBoxAudioMessageFile.Enabled = checkBoxSendAudioMessage.Checked;
-                checkBoxDoNoAutoPlay.Enabled = checkBoxSendAudioMessage.Checked;
+                checkBoxDoNotAutoPlay.Enabled = checkBoxSendAudioMessage.Checked;
                 toolTipMain.SetToolTip(groupBoxAudioMessageFile, "These settings cannot be changed until " +
                     "Send Audio Message is checked below.");
             }
@@ -1578,7 +1578,7 @@ namespace SmartSystemsSendMessageTool
                 }
             }
 
-            checkBoxDoNoAutoPlay.Checked = false;
+            checkBoxDoNotAutoPlay.Checked = false;
             checkBoxBeep.Checked = true;
             checkBoxRequireDismissal.Checked = true;
             checkBoxContinuousBeep.Checked = false;

@@ -377,10 +377,10 @@ namespace SendMessage.Tests
             CheckBox audio = Get<CheckBox>(form, "checkBoxSendAudioMessage");
 
             Assert.False(Get<GroupBox>(form, "groupBoxAudioMessageFile").Enabled);
-            Assert.False(Get<CheckBox>(form, "checkBoxDoNoAutoPlay").Enabled);
+            Assert.False(Get<CheckBox>(form, "checkBoxDoNotAutoPlay").Enabled);
             audio.Checked = true;
             Assert.True(Get<GroupBox>(form, "groupBoxAudioMessageFile").Enabled);
-            Assert.True(Get<CheckBox>(form, "checkBoxDoNoAutoPlay").Enabled);
+            Assert.True(Get<CheckBox>(form, "checkBoxDoNotAutoPlay").Enabled);
 
             Pick(form, "openFileDialogAudio", OtherWav, "buttonBrowseAudio");
             Assert.Equal(OtherWav, Get<ComboBox>(form, "comboBoxAudioMessageFile").Text);
@@ -561,7 +561,7 @@ namespace SendMessage.Tests
             Assert.Null(message.SelectSingleNode("Beep"));
             Assert.Equal(OtherWav, message.SelectSingleNode("Data/Audio").InnerText);
             Assert.Equal("true", ((XmlElement)message.SelectSingleNode("Data/Audio")).GetAttribute("AutoPlay"));
-            Get<CheckBox>(form, "checkBoxDoNoAutoPlay").Checked = true;
+            Get<CheckBox>(form, "checkBoxDoNotAutoPlay").Checked = true;
             Assert.False(((XmlElement)Compose(form, false).SelectSingleNode("Data/Audio")).HasAttribute("AutoPlay"));
         }
 
@@ -602,7 +602,7 @@ namespace SendMessage.Tests
             CheckBox beep = Get<CheckBox>(form, "checkBoxBeep");
             CheckBox continuous = Get<CheckBox>(form, "checkBoxContinuousBeep");
             CheckBox audio = Get<CheckBox>(form, "checkBoxSendAudioMessage");
-            CheckBox noAutoPlay = Get<CheckBox>(form, "checkBoxDoNoAutoPlay");
+            CheckBox noAutoPlay = Get<CheckBox>(form, "checkBoxDoNotAutoPlay");
 
             LoadSettings(form, "<Settings><Beep/></Settings>");
             Assert.True(dismissal.Checked);
