@@ -117,7 +117,7 @@ namespace SmartSystemsSendMessageTool
             docDeviceList.XmlResolver = null;
             docDeviceList.Load(xmlFilePath);
 
-            XmlDocument tempXD = null;
+            XmlDocument docDevice = null;
 
             //Remove devices that are busy or disconnected so they are ignored during message-sending operations.
             XmlNode nodeDeviceList = docDeviceList.SelectSingleNode("//DeviceList");
@@ -128,17 +128,17 @@ namespace SmartSystemsSendMessageTool
             {
               // Each device is reparsed on its own so the "//" queries below search only this
               // device and not the whole list.
-              tempXD = new XmlDocument();
-              tempXD.LoadXml(nodeDevice.OuterXml);
+              docDevice = new XmlDocument();
+              docDevice.LoadXml(nodeDevice.OuterXml);
                           
-              XmlNode nodeIqCoreName = tempXD.SelectSingleNode("//IqCoreName");
+              XmlNode nodeIqCoreName = docDevice.SelectSingleNode("//IqCoreName");
 
               // Devices with no IqCoreName are skipped: they are neither checked nor shown, but
               // they stay in the list that gets sent.
               if (nodeIqCoreName != null)
               {
               string iqQueueName = string.Empty;
-              XmlNode nodeIqQueueName = tempXD.SelectSingleNode("//IqQueueName");
+              XmlNode nodeIqQueueName = docDevice.SelectSingleNode("//IqQueueName");
 
               if (nodeIqQueueName != null)
               {
@@ -852,16 +852,16 @@ namespace SmartSystemsSendMessageTool
                             {
                                 checkBoxSendAudioMessage.Checked = true;
 
-                                string path2 = nodeAudio.InnerText;
+                                string audioPath = nodeAudio.InnerText;
                                 // A path is added only if the file still exists, so a saved path
                                 // to a missing file leaves the current selection unchanged.
-                                if (!comboBoxAudioMessageFile.Items.Contains(path2) && File.Exists(path2))
+                                if (!comboBoxAudioMessageFile.Items.Contains(audioPath) && File.Exists(audioPath))
                                 {
-                                    comboBoxAudioMessageFile.Items.Add(path2);
+                                    comboBoxAudioMessageFile.Items.Add(audioPath);
                                 }
-                                if (comboBoxAudioMessageFile.Items.Contains(path2))
+                                if (comboBoxAudioMessageFile.Items.Contains(audioPath))
                                 {
-                                    comboBoxAudioMessageFile.SelectedIndex = comboBoxAudioMessageFile.Items.IndexOf(path2);
+                                    comboBoxAudioMessageFile.SelectedIndex = comboBoxAudioMessageFile.Items.IndexOf(audioPath);
                                 }
 
                                 XmlAttribute attrAutoPlay = nodeAudio.Attributes["AutoPlay"];
@@ -921,14 +921,14 @@ namespace SmartSystemsSendMessageTool
 
                             if (attrAudio != null)
                             {
-                                string path2 = attrAudio.Value;
-                                if (!comboBoxBeepFile.Items.Contains(path2) && File.Exists(path2))
+                                string beepPath = attrAudio.Value;
+                                if (!comboBoxBeepFile.Items.Contains(beepPath) && File.Exists(beepPath))
                                 {
-                                    comboBoxBeepFile.Items.Add(path2);
+                                    comboBoxBeepFile.Items.Add(beepPath);
                                 }
-                                if (comboBoxBeepFile.Items.Contains(path2))
+                                if (comboBoxBeepFile.Items.Contains(beepPath))
                                 {
-                                    comboBoxBeepFile.SelectedIndex = comboBoxBeepFile.Items.IndexOf(path2);
+                                    comboBoxBeepFile.SelectedIndex = comboBoxBeepFile.Items.IndexOf(beepPath);
                                 }
                             }
                         }
@@ -1426,28 +1426,28 @@ namespace SmartSystemsSendMessageTool
         {
             int status = -1;
             object networkDeviceObject = null;
-            IntermecNetworkInfoServer.INetworkDevice5 NetDevice = null;
+            IntermecNetworkInfoServer.INetworkDevice5 netDevice = null;
 
             try
             {
                 // The true argument makes a missing ProgID throw, which the catch turns into -1.
                 Type type = Type.GetTypeFromProgID("IntermecNetworkInfoServer.NetworkDevice", true);
                 networkDeviceObject = ComHelpers.CreateRemoteInstance(type.GUID, null);
-                NetDevice = (IntermecNetworkInfoServer.INetworkDevice5)networkDeviceObject;
-                status = NetDevice.GetStateByQueueName(qName);
+                netDevice = (IntermecNetworkInfoServer.INetworkDevice5)networkDeviceObject;
+                status = netDevice.GetStateByQueueName(qName);
             }
             catch (Exception)
             {
             }
             finally
             {
-                if (NetDevice != null)
+                if (netDevice != null)
                 {
-                    ((IDisposable)NetDevice).Dispose();
+                    ((IDisposable)netDevice).Dispose();
                 }
 
                 networkDeviceObject = null;
-                NetDevice = null;
+                netDevice = null;
             }
             return status;
         }
@@ -1460,27 +1460,27 @@ namespace SmartSystemsSendMessageTool
         {
           string reason = string.Empty;
           object networkDeviceObject = null;
-          IntermecNetworkInfoServer.INetworkDevice5 NetDevice = null;
+          IntermecNetworkInfoServer.INetworkDevice5 netDevice = null;
 
           try
           {
             Type type = Type.GetTypeFromProgID("IntermecNetworkInfoServer.NetworkDevice", true);
             networkDeviceObject = ComHelpers.CreateRemoteInstance(type.GUID, null);
-            NetDevice = (IntermecNetworkInfoServer.INetworkDevice5)networkDeviceObject;
-            reason = NetDevice.GetReasonByQueueName(UPGRADE_SERVER_CONCATENATED_QUEUENAME);
+            netDevice = (IntermecNetworkInfoServer.INetworkDevice5)networkDeviceObject;
+            reason = netDevice.GetReasonByQueueName(UPGRADE_SERVER_CONCATENATED_QUEUENAME);
           }
           catch (Exception)
           {
           }
           finally
           {
-            if (NetDevice != null)
+            if (netDevice != null)
             {
-              ((IDisposable)NetDevice).Dispose();
+              ((IDisposable)netDevice).Dispose();
             }
 
             networkDeviceObject = null;
-            NetDevice = null;
+            netDevice = null;
           }
           return reason;
         }
