@@ -440,8 +440,7 @@ namespace SmartSystemsSendMessageTool
             // make a valid message.
             if (messageText.Trim() == string.Empty)
             {
-                DialogResult result;
-                result = MessageBox.Show(this, "Are you sure that you wish to send a blank message?",
+                DialogResult result = MessageBox.Show(this, "Are you sure that you wish to send a blank message?",
                     "No Message Entered", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (result != DialogResult.Yes)
                 {
@@ -580,8 +579,7 @@ namespace SmartSystemsSendMessageTool
 
                 // The text is base64 of UTF-16LE bytes. Example: "Hi" gives bytes 48 00 69 00,
                 // which encode as "SABpAA==".
-                string base64Text = Convert.ToBase64String(System.Text.Encoding.Unicode.GetBytes(messageText));
-                nodeText.InnerText = base64Text;
+                nodeText.InnerText = Convert.ToBase64String(System.Text.Encoding.Unicode.GetBytes(messageText));
                 nodeData.AppendChild(nodeText);
             }
 
@@ -1073,7 +1071,6 @@ namespace SmartSystemsSendMessageTool
 
         private void richTextBoxMessage_TextChanged(object sender, EventArgs e)
         {
-            int messageLength = richTextBoxMessage.Text.Trim().Length;
             // Truncates pasted or typed text to 100 characters. Setting Text raises this handler
             // again, but that pass is within the limit and does nothing further.
             if (richTextBoxMessage.Text.Length > MAXIMUM_MESSAGE_LENGTH)
@@ -1116,8 +1113,7 @@ namespace SmartSystemsSendMessageTool
             int length = richTextBoxMessage.Text.Length;
             int remaining = MAXIMUM_MESSAGE_LENGTH - length;
 
-            string labelCharacterCountMessage = "The message length is currently: " + length + ".  Remaining characters: " + remaining;
-            labelCharacterCount.Text = labelCharacterCountMessage;
+            labelCharacterCount.Text = "The message length is currently: " + length + ".  Remaining characters: " + remaining;
         }
 
         #endregion Message Settings Tab Event Handlers
