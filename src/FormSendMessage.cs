@@ -406,7 +406,7 @@ namespace SmartSystemsSendMessageTool
               // The reason is fetched only on failure; it is empty if that query fails too.
               reason = checkUpgradeServerReason();
 
-              if (status == 4) // Busy) 
+              if (status == 4) // Busy
               {
                   MessageBox.Show(this, "Error: The Upgrade Server is currently busy and unable to send this message." + "\r\n" +
                       "The Upgrade Server reports this reason:" + "\r\n" + reason, "Cannot Send Message",
@@ -491,7 +491,7 @@ namespace SmartSystemsSendMessageTool
             {
               reason = checkUpgradeServerReason();
 
-              if (status == 4) // Busy) 
+              if (status == 4) // Busy
               {
                   MessageBox.Show(this, "Error: The Upgrade Server is currently busy and unable to process this test message." + "\r\n" +
                       "The Upgrade Server reports this reason:" + "\r\n" + reason, "Cannot Send Message",
