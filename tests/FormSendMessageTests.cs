@@ -222,7 +222,6 @@ namespace SendMessage.Tests
             return path;
         }
 
-        // Job 1
         [Fact]
         public void DeviceModeShowsCoreAndClient()
         {
@@ -232,7 +231,6 @@ namespace SendMessage.Tests
             Assert.Equal("CORE1:client1", Get<RichTextBox>(form, "richTextBoxDestination").Text);
         }
 
-        // Job 2
         [Fact]
         public void FolderModeListsDevicesWithACoreNameAndDeletesTheFileOnClose()
         {
@@ -265,7 +263,6 @@ namespace SendMessage.Tests
             Assert.Empty(Get<ComboBox>(form, "comboBoxBeepFile").Items);
         }
 
-        // Job 3
         [Fact]
         public void MessageIsCappedAtOneHundredCharactersAndCounted()
         {
@@ -302,7 +299,6 @@ namespace SendMessage.Tests
             Assert.True(send.Enabled);
         }
 
-        // Job 4
         [Fact]
         public void ContinuousBeepModeForcesBeepAndSwitchesTheBeepFile()
         {
@@ -369,7 +365,6 @@ namespace SendMessage.Tests
             }
         }
 
-        // Job 5
         [Fact]
         public void AudioMessageIsChosenPlayedAndStopped()
         {
@@ -436,7 +431,6 @@ namespace SendMessage.Tests
             }
         }
 
-        // Job 6
         [Fact]
         public void VolumeOverrideEnablesTheSliderAndItsLabel()
         {
@@ -454,7 +448,6 @@ namespace SendMessage.Tests
             Assert.Equal("Volume: 70%", label.Text);
         }
 
-        // Job 7
         [Fact]
         public void SendStopsAtTheServersStateWhenItCannotBeAsked()
         {
@@ -482,7 +475,6 @@ namespace SendMessage.Tests
             Assert.StartsWith("Cannot Send Message: Error: The message could not be handed to the Upgrade Server.\r\n", said[0]);
         }
 
-        // Job 8
         [Fact]
         public void TestCurrentSettingsStopsAtTheServersStateWhenItCannotBeAsked()
         {
@@ -565,7 +557,6 @@ namespace SendMessage.Tests
             Assert.False(((XmlElement)Compose(form, false).SelectSingleNode("Data/Audio")).HasAttribute("AutoPlay"));
         }
 
-        // Job 9
         [Fact]
         public void SavedSettingsAreWrittenIndentedAndLoadBack()
         {
@@ -635,7 +626,7 @@ namespace SendMessage.Tests
             Assert.Equal("Hi", Get<RichTextBox>(form, "richTextBoxMessage").Text);
         }
 
-        // Job 10. The README's test command gives the test host a HOME of its own, so this writes
+        // The README's test command gives the test host a HOME of its own, so this writes
         // to a user's registry made for the run.
         [Fact]
         public void OptionsAreKeptInTheUsersRegistryForTheNextWindow()
@@ -653,7 +644,6 @@ namespace SendMessage.Tests
             Assert.False(Get<ToolStripMenuItem>(next, "clearMessageTextAfterSendToolStripMenuItem").Checked);
         }
 
-        // Job 11
         [Fact]
         public void RestoreDefaultsOnlyAfterYes()
         {
@@ -678,7 +668,6 @@ namespace SendMessage.Tests
             Assert.True(Get<CheckBox>(form, "checkBoxBeep").Checked);
         }
 
-        // Job 12
         [Fact]
         public void AboutIsOneWindowUntilItIsClosed()
         {
@@ -701,7 +690,6 @@ namespace SendMessage.Tests
             Get<ToolStripMenuItem>(form, "helpToolStripMenuItem").PerformClick();
         }
 
-        // Job 13
         [Fact]
         public void ExitAndCancelCloseTheWindow()
         {
@@ -714,7 +702,6 @@ namespace SendMessage.Tests
             Assert.True(form.IsDisposed);
         }
 
-        // Job 14
         [Fact]
         public void SettingsTabsExplainThemselvesWhileTheirBoxesAreOff()
         {
